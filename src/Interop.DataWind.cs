@@ -58,6 +58,27 @@ namespace DATAWINDLib
 		void SetShowMode(int mode);
 	}
 
+	[ComImport]
+	[CoClass(typeof(DataWindClass))]
+	[Guid("43365EB5-22C7-44CC-AB66-84D8BD850703")]
+	public interface DataWind : _DDataWind, _DDataWindEvents_Event
+	{
+	}
+
+	[ComImport]
+	[Guid("D840D006-20AF-4CFD-A90E-5F850AEAD34D")]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	public interface _DDataWindEvents
+	{
+	}
+
+	[ComEventInterface(typeof(_DDataWindEvents), typeof(_DDataWindEvents_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface _DDataWindEvents_Event
+	{
+	}
+
 	/// <summary>
 	/// Event sink object handed to the control's connection point, one per attached handler.
 	/// </summary>
