@@ -113,10 +113,9 @@ namespace DATAWINDLib
 
 		private void Init()
 		{
-			IConnectionPoint connectionPoint = null;
 			// The connection point is looked up by this GUID, so it must stay equal to the event
 			// interface's IID or FindConnectionPoint fails and no sink can attach.
-			Guid eventsGuid = new Guid((new byte[16]
+			Guid eventsGuid = new Guid(new byte[16]
 			{
 				6,
 				208,
@@ -134,11 +133,10 @@ namespace DATAWINDLib
 				234,
 				211,
 				77
-			}));
+			});
 			// Throws if the control does not expose this event interface, leaving the provider
 			// without a connection point.
-			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-			m_ConnectionPoint = connectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
